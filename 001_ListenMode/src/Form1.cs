@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using CPM100_Net;
+using CPM100 = CPMUtility.APIClass;
 
 namespace Listen_Mode
 {
