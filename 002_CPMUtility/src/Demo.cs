@@ -59,6 +59,8 @@ namespace CPMUtility {
                 (this.MName == "PM-3133-CPS") ||
                 (this.MName == "PM-3033-CPS")) {
                     this.Democontrol = new PM_Utility.PM_Utility(MForm, MName);
+            } else if (this.MName == "PM-4324A-CPS") {
+                    this.Democontrol = new PM_4324A(MForm);
             } else {
                 this.MName = "";
                 this.Name = "None";

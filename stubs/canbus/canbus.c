@@ -11,6 +11,11 @@
  *   entry INDEX SUB TYPE VALUE  an object dictionary entry; TYPE u8 u16 u32 i8 i16 i32 f32
  *                               (VALUE decimal or 0x..), str (the rest of the line) or
  *                               hex (bytes, e.g. 01 02 03)
+ *   entries INDEX SUB TYPE V..  numeric entries at SUB, SUB+1, .. with the values given
+ *   link INDEX SUB TO_INDEX TO_SUB OFFSET
+ *                               a write to INDEX/SUB sets TO_INDEX/TO_SUB's first byte to the
+ *                               written first byte plus OFFSET (decimal): the module applying a
+ *                               setting that it reports in another object
  *   emcy B0 .. B7               the EMCY message the node sends when it is added
  *   silent                      the node stops answering node guarding and heartbeat
  * Every node is on the bus of every board. Error codes are APIClass's: 3 no board, 7 master
@@ -33,7 +38,8 @@ static const char *DRV_NAMES[DRV_COUNT] = { "CPM100", "I-7565-CPM", "PISO-CAN", 
 typedef void (*isr_t)(void);
 
 struct entry { uint16_t index; uint8_t sub; uint8_t len; uint8_t data[64]; };
-struct busnode { int present, silent, has_emcy; uint8_t emcy[8]; int n_entries; struct entry *entries; };
+struct link { uint16_t index, to_index; uint8_t sub, to_sub; int offset; };
+struct busnode { int present, silent, has_emcy; uint8_t emcy[8]; int n_entries, n_links; struct entry *entries; struct link links[8]; };
 struct board { int drv, number, ports; };
 struct pdo { int used; uint16_t cobid; uint8_t node, rxtx, tx_type, entries; uint16_t pdo_no, timer; uint32_t map[8]; };
 struct node { int added; uint8_t state; uint16_t emcy_id, sync_id; int has_emcy; uint8_t emcy[8]; uint8_t emcy_new; };
@@ -93,25 +99,37 @@ static void load_bus(void)
             sscanf(line, "%*s %x %x %x %x %x %x %x %x", &b[0], &b[1], &b[2], &b[3], &b[4], &b[5], &b[6], &b[7]);
             for (int i = 0; i < 8; i++) cur->emcy[i] = (uint8_t)b[i];
             cur->has_emcy = 1;
-        } else if (cur && !strcmp(word, "entry")) {
+        } else if (cur && !strcmp(word, "link") && cur->n_links < 8) {
+            unsigned index, sub, to_index, to_sub; int offset;
+            if (sscanf(line, "%*s %x %x %x %x %d", &index, &sub, &to_index, &to_sub, &offset) == 5)
+                cur->links[cur->n_links++] = (struct link){ (uint16_t)index, (uint16_t)to_index, (uint8_t)sub, (uint8_t)to_sub, offset };
+        } else if (cur && (!strcmp(word, "entry") || !strcmp(word, "entries"))) {
             unsigned index, sub; int pos = 0;
             if (sscanf(line, "%*s %x %x %15s %n", &index, &sub, type, &pos) < 3) continue;
             strncpy(rest, line + pos, sizeof rest - 1);
-            uint8_t data[64] = { 0 }; int len = 0;
-            if (!strcmp(type, "str")) {
-                len = (int)strlen(rest); if (len > 64) len = 64;
-                memcpy(data, rest, len);
-            } else if (!strcmp(type, "hex")) {
-                char *p = rest; unsigned b; int n;
-                while (len < 64 && sscanf(p, "%x%n", &b, &n) == 1) { data[len++] = (uint8_t)b; p += n; }
-            } else if (!strcmp(type, "f32")) {
-                float v = strtof(rest, NULL); memcpy(data, &v, 4); len = 4;
-            } else {
-                long v = strtol(rest, NULL, 0);
-                len = type[1] == '8' ? 1 : type[1] == '1' ? 2 : 4;
-                for (int i = 0; i < len; i++) data[i] = (uint8_t)(v >> (8 * i));
-            }
-            add_entry(cur, (uint16_t)index, (uint8_t)sub, data, len);
+            char *p = rest;
+            do {
+                uint8_t data[64] = { 0 }; int len = 0, n = 0;
+                if (!strcmp(type, "str")) {
+                    len = (int)strlen(rest); if (len > 64) len = 64;
+                    memcpy(data, rest, len);
+                } else if (!strcmp(type, "hex")) {
+                    unsigned b;
+                    while (len < 64 && sscanf(p, "%x%n", &b, &n) == 1) { data[len++] = (uint8_t)b; p += n; }
+                } else {
+                    char value[64];
+                    if (sscanf(p, "%63s%n", value, &n) != 1) break;
+                    p += n;
+                    if (!strcmp(type, "f32")) {
+                        float v = strtof(value, NULL); memcpy(data, &v, 4); len = 4;
+                    } else {
+                        long v = strtol(value, NULL, 0);
+                        len = type[1] == '8' ? 1 : type[1] == '1' ? 2 : 4;
+                        for (int i = 0; i < len; i++) data[i] = (uint8_t)(v >> (8 * i));
+                    }
+                }
+                add_entry(cur, (uint16_t)index, (uint8_t)sub++, data, len);
+            } while (!strcmp(word, "entries") && strcmp(type, "str") && strcmp(type, "hex"));
         }
     }
     fclose(f);
@@ -323,6 +341,11 @@ static uint16_t do_SDOWriteData(int drv, uint8_t board, uint8_t port, uint8_t no
     if (!e || len > 64) return 25;
     memcpy(e->data, data, len);
     e->len = (uint8_t)len;
+    struct busnode *n = &bus[node];
+    for (int i = 0; i < n->n_links; i++) {
+        struct entry *to = find_entry(node, n->links[i].to_index, n->links[i].to_sub);
+        if (to && n->links[i].index == index && n->links[i].sub == sub && len > 0) to->data[0] = (uint8_t)(data[0] + n->links[i].offset);
+    }
     return 0;
 }
 

@@ -600,6 +600,8 @@ namespace CPMUtility.PM_Utility
             }
         }
 
+    }
+
         /// <summary>
         /// This holds the last values known for one module. The four-entry arrays are indexed 0 to
         /// 2 for phases a, b and c, and 3 for the average or total, following the log column order.
@@ -653,5 +655,4 @@ namespace CPMUtility.PM_Utility
             public float[] totDIP = new float[3];
             public float[] totSwell = new float[3];
         }
-    }
 }

@@ -12,6 +12,7 @@ namespace CPMUtility.PM_Utility
     /// </summary>
     public partial class PM_4324A : UserControl
     {
+#if SERIAL_PORT_VERSION // members of another version (a serial-port startup this program does not hold); see README
         public PM_4324A()
         {
             InitializeComponent();
@@ -81,6 +82,7 @@ namespace CPMUtility.PM_Utility
                 Debug.Panel_ErrMsg("PM_4324A", "Control", "InitializeUserInterface()", ex.Message);
             }
         }
+#endif
 
         private void InitializeComponent()
         {
@@ -560,6 +562,7 @@ namespace CPMUtility.PM_Utility
             buttonModify.TabIndex = 26;
             buttonModify.Text = "Modify";
             buttonModify.UseVisualStyleBackColor = true;
+            buttonModify.Click += new System.EventHandler(buttonModify_Click);
             // 
             // buttonReset
             // 

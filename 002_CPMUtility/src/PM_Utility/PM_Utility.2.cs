@@ -924,6 +924,7 @@ namespace CPMUtility.PM_Utility
         /// </summary>
         private void btn_StopLog_Click(object sender, System.EventArgs e)
         {
+            Timer_DataLog.Enabled = false;
             btn_StartLog.Enabled = true;
             btn_StopLog.Enabled = false;
             numericSaveTime.Enabled = true;

@@ -1,0 +1,155 @@
+using System;
+using System.Windows.Forms;
+
+namespace CPMUtility.CAN_2000C
+{
+    /// <summary>
+    /// The CANopen DS401 I/O of one module, read and written through SDO: digital inputs 0x6000,
+    /// digital outputs 0x6200 (8 channels per sub-index), analog inputs 0x6401 and analog outputs
+    /// 0x6411 (one 16-bit channel per sub-index). Each object's sub-index 0 gives its count; an
+    /// object the module lacks shows nothing. Inputs are refreshed while the node this page was
+    /// opened for is still the chosen one; outputs are written back when changed.
+    /// </summary>
+    public partial class DS401_IO : UserControl
+    {
+        public const ushort DigitalInput = 0x6000;
+        public const ushort DigitalOutput = 0x6200;
+        public const ushort AnalogInput = 0x6401;
+        public const ushort AnalogOutput = 0x6411;
+
+        private CPMUtility MForm;
+        private byte NodeID;
+        private CheckBox[] DI_Box = new CheckBox[0];
+        private CheckBox[] DO_Box = new CheckBox[0];
+        private Label[] AI_Label = new Label[0];
+        private NumericUpDown[] AO_Value = new NumericUpDown[0];
+
+        public DS401_IO(CPMUtility main_form)
+        {
+            InitializeComponent();
+            MForm = main_form;
+        }
+
+        /// <summary>
+        /// The number of sub-indexes of an object (its sub-index 0), or 0 where the module lacks
+        /// the object.
+        /// </summary>
+        public byte ReadCount(ushort index)
+        {
+            byte[] buffer = new byte[100];
+            uint len;
+            if (MForm.API.SDOReadData(NodeID, index, 0, out len, buffer) != 0 || len == 0) return 0;
+            return buffer[0];
+        }
+
+        /// <summary>
+        /// Reads one sub-index as an unsigned value of up to 4 bytes; false where the read fails.
+        /// </summary>
+        private bool ReadValue(ushort index, byte subIndex, out int value)
+        {
+            byte[] buffer = new byte[100];
+            uint len;
+            value = 0;
+            if (MForm.API.SDOReadData(NodeID, index, subIndex, out len, buffer) != 0) return false;
+            for (int i = 0; i < len && i < 4; i++) value |= buffer[i] << (8 * i);
+            return true;
+        }
+
+        private void WriteValue(ushort index, byte subIndex, int value, ushort len)
+        {
+            byte[] buffer = BitConverter.GetBytes(value);
+            byte[] reply = new byte[100];
+            ushort replyLen;
+            ushort ret = MForm.API.SDOWriteData(NodeID, index, subIndex, len, buffer, out replyLen, reply);
+            if (ret != 0) MessageBox.Show("SDOWriteData Error, = " + ret.ToString("D"));
+        }
+
+        /// <summary>
+        /// Digital channel n is bit n % 8 of sub-index n / 8 + 1.
+        /// </summary>
+        public static byte SubIndexOf(int channel) { return (byte)(channel / 8 + 1); }
+        public static int BitOf(int channel) { return channel % 8; }
+
+        private void DS401_IO_Load(object sender, EventArgs e)
+        {
+            NodeID = MForm.API.NodeNo;
+            DI_Box = AddChannels(groupBoxDI, flowDI, ReadCount(DigitalInput) * 8, i => new CheckBox { Text = "DI" + i, Enabled = false, Width = 60 });
+            DO_Box = AddChannels(groupBoxDO, flowDO, ReadCount(DigitalOutput) * 8, i => new CheckBox { Text = "DO" + i, Width = 60 });
+            AI_Label = AddChannels(groupBoxAI, flowAI, ReadCount(AnalogInput), i => new Label { Width = 120 });
+            AO_Value = AddChannels(groupBoxAO, flowAO, ReadCount(AnalogOutput), i => new NumericUpDown { Minimum = 0, Maximum = 65535, Width = 120 });
+            RefreshInputs();
+            RefreshOutputs();
+            foreach (CheckBox box in DO_Box) box.CheckedChanged += new EventHandler(DO_CheckedChanged);
+            foreach (NumericUpDown value in AO_Value) value.ValueChanged += new EventHandler(AO_ValueChanged);
+            Timer_Refresh.Enabled = true;
+        }
+
+        private T[] AddChannels<T>(GroupBox group, FlowLayoutPanel flow, int count, Func<int, T> create) where T : Control
+        {
+            T[] controls = new T[count];
+            for (int i = 0; i < count; i++)
+            {
+                controls[i] = create(i);
+                flow.Controls.Add(controls[i]);
+            }
+            group.Visible = count > 0;
+            return controls;
+        }
+
+        private void RefreshInputs()
+        {
+            int value = 0;
+            for (int i = 0; i < DI_Box.Length; i++)
+            {
+                if (BitOf(i) == 0) ReadValue(DigitalInput, SubIndexOf(i), out value);
+                DI_Box[i].Checked = ((value >> BitOf(i)) & 1) == 1;
+            }
+            for (int i = 0; i < AI_Label.Length; i++)
+            {
+                if (ReadValue(AnalogInput, (byte)(i + 1), out value))
+                    AI_Label[i].Text = "AI" + i + ": " + (short)value + " (0x" + value.ToString("X4") + ")";
+            }
+        }
+
+        private void RefreshOutputs()
+        {
+            int value = 0;
+            for (int i = 0; i < DO_Box.Length; i++)
+            {
+                if (BitOf(i) == 0) ReadValue(DigitalOutput, SubIndexOf(i), out value);
+                DO_Box[i].Checked = ((value >> BitOf(i)) & 1) == 1;
+            }
+            for (int i = 0; i < AO_Value.Length; i++)
+            {
+                if (ReadValue(AnalogOutput, (byte)(i + 1), out value)) AO_Value[i].Value = value & 0xFFFF;
+            }
+        }
+
+        /// <summary>
+        /// Writes back the whole byte of the changed channel's sub-index.
+        /// </summary>
+        private void DO_CheckedChanged(object sender, EventArgs e)
+        {
+            int channel = Array.IndexOf(DO_Box, (CheckBox)sender);
+            byte subIndex = SubIndexOf(channel);
+            int value = 0;
+            for (int bit = 0; bit < 8; bit++)
+            {
+                int i = (subIndex - 1) * 8 + bit;
+                if (DO_Box[i].Checked) value |= 1 << bit;
+            }
+            WriteValue(DigitalOutput, subIndex, value, 1);
+        }
+
+        private void AO_ValueChanged(object sender, EventArgs e)
+        {
+            int channel = Array.IndexOf(AO_Value, (NumericUpDown)sender);
+            WriteValue(AnalogOutput, (byte)(channel + 1), (int)AO_Value[channel].Value, 2);
+        }
+
+        private void Timer_Refresh_Tick(object sender, EventArgs e)
+        {
+            if (NodeID == MForm.API.NodeNo) RefreshInputs();
+        }
+    }
+}
