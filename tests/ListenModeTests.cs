@@ -1,10 +1,11 @@
+extern alias ListenMode;
 using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using CPMUtility;
-using Listen_Mode;
+using ListenMode::Listen_Mode;
 using Xunit;
+using APIClass = ListenMode::CPMUtility.APIClass;
 
 namespace Tests
 {

@@ -113,7 +113,7 @@ namespace CPMUtility
 
         /// <summary>
         /// Adds the chosen node, reads its device name (0x1008) and shows its demo page, or the
-        /// Not_support page where Demo knows no such name.
+        /// Not_support page where Demo knows no such name; a node chosen again gets its page back.
         /// </summary>
         private void List_Node_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -133,14 +133,10 @@ namespace CPMUtility
                 MessageBox.Show("AddNode Error, = " + ret.ToString("D"));
                 return;
             }
+            // A node without a readable name gets the Not_support page, like an unknown name.
             byte[] name = new byte[100];
             uint len;
-            ret = API.SDOReadData(API.NodeNo, 0x1008, 0, out len, name);
-            if (ret != 0)
-            {
-                MessageBox.Show("SDOReadData Error, = " + ret.ToString("D"));
-                return;
-            }
+            if (API.SDOReadData(API.NodeNo, 0x1008, 0, out len, name) != 0) len = 0;
             TabPage page = new Demo(this, Encoding.ASCII.GetString(name, 0, (int)len).TrimEnd('\0'));
             if (page.Name == "None") page = new Not_support(this);
             page.Tag = API.NodeNo;
