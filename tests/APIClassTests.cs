@@ -153,17 +153,7 @@ namespace Tests
         [Fact]
         public void ScanComPortFindsTheConverter()
         {
-            // stubs/run links the converter's port in the folder that holds Mono's registry.
-            string folder = System.Environment.CurrentDirectory;
-            System.Environment.CurrentDirectory = System.IO.Path.GetDirectoryName(System.Environment.GetEnvironmentVariable("MONO_REGISTRY_PATH"));
-            try
-            {
-                Assert.Equal(new[] { "COM3" }, new WMIClass().ScanComPort());
-            }
-            finally
-            {
-                System.Environment.CurrentDirectory = folder;
-            }
+            Dialogs.InSerialFolder(() => Assert.Equal(new[] { "COM3" }, new WMIClass().ScanComPort()));
         }
     }
 }

@@ -46,7 +46,39 @@ namespace Tests
 
         public static T Field<T>(object owner, string name)
         {
-            return (T)owner.GetType().GetField(name, Any).GetValue(owner);
+            for (Type type = owner.GetType(); type != null; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(name, Any | BindingFlags.DeclaredOnly);
+                if (field != null) return (T)field.GetValue(owner);
+            }
+            throw new MissingFieldException(owner.GetType().Name, name);
+        }
+
+        /// <summary>
+        /// Runs the message loop until the condition holds (the pages update through Invoke from
+        /// their timer threads), for at most five seconds.
+        /// </summary>
+        public static bool Pump(Func<bool> until)
+        {
+            var watch = System.Diagnostics.Stopwatch.StartNew();
+            while (!until() && watch.ElapsedMilliseconds < 5000)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+            return until();
+        }
+
+        /// <summary>
+        /// Runs an action in the folder where stubs/run links the converter's COM port (beside
+        /// Mono's registry), as the programs run.
+        /// </summary>
+        public static void InSerialFolder(Action action)
+        {
+            string folder = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = System.IO.Path.GetDirectoryName(Environment.GetEnvironmentVariable("MONO_REGISTRY_PATH"));
+            try { action(); }
+            finally { Environment.CurrentDirectory = folder; }
         }
 
         public static void Click(object owner, string button)
