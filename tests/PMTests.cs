@@ -70,6 +70,10 @@ namespace Tests
             Assert.Equal(new byte[] { 40, 0 }, Read(0x320B, 2));
             Assert.Equal(3, Read(0x320B, 3)[0]);
             Assert.Equal("3P3W2CT", Text(page, "textBoxWiringType"));
+
+            Dialogs.Field<ComboBox>(page, "comboBoxWiringMode").SelectedIndex = 4;
+            Dialogs.Click(page, "buttonModify");
+            Assert.Equal("3P4W", Text(page, "textBoxWiringType"));
         }
 
         [Fact]
