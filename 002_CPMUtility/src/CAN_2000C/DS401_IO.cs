@@ -23,6 +23,7 @@ namespace CPMUtility.CAN_2000C
         private CheckBox[] DO_Box = new CheckBox[0];
         private Label[] AI_Label = new Label[0];
         private NumericUpDown[] AO_Value = new NumericUpDown[0];
+        private int NextTop = 3;
 
         public DS401_IO(CPMUtility main_form)
         {
@@ -73,10 +74,10 @@ namespace CPMUtility.CAN_2000C
         private void DS401_IO_Load(object sender, EventArgs e)
         {
             NodeID = MForm.API.NodeNo;
-            DI_Box = AddChannels(groupBoxDI, flowDI, ReadCount(DigitalInput) * 8, i => new CheckBox { Text = "DI" + i, Enabled = false, Width = 60 });
-            DO_Box = AddChannels(groupBoxDO, flowDO, ReadCount(DigitalOutput) * 8, i => new CheckBox { Text = "DO" + i, Width = 60 });
-            AI_Label = AddChannels(groupBoxAI, flowAI, ReadCount(AnalogInput), i => new Label { Width = 120 });
-            AO_Value = AddChannels(groupBoxAO, flowAO, ReadCount(AnalogOutput), i => new NumericUpDown { Minimum = 0, Maximum = 65535, Width = 120 });
+            DI_Box = AddChannels(groupBoxDI, ReadCount(DigitalInput) * 8, 8, i => new CheckBox { Text = i.ToString(), Enabled = false });
+            DO_Box = AddChannels(groupBoxDO, ReadCount(DigitalOutput) * 8, 8, i => new CheckBox { Text = i.ToString() });
+            AI_Label = AddChannels(groupBoxAI, ReadCount(AnalogInput), 3, i => new Label());
+            AO_Value = AddChannels(groupBoxAO, ReadCount(AnalogOutput), 3, i => new NumericUpDown { Minimum = 0, Maximum = 65535 });
             RefreshInputs();
             RefreshOutputs();
             foreach (CheckBox box in DO_Box) box.CheckedChanged += new EventHandler(DO_CheckedChanged);
@@ -84,15 +85,24 @@ namespace CPMUtility.CAN_2000C
             Timer_Refresh.Enabled = true;
         }
 
-        private T[] AddChannels<T>(GroupBox group, FlowLayoutPanel flow, int count, Func<int, T> create) where T : Control
+        /// <summary>
+        /// Lays the channels out in rows of perRow inside the group, and stacks the groups that
+        /// have channels one below the other.
+        /// </summary>
+        private T[] AddChannels<T>(GroupBox group, int count, int perRow, Func<int, T> create) where T : Control
         {
             T[] controls = new T[count];
+            int width = (group.Width - 16) / perRow;
             for (int i = 0; i < count; i++)
             {
                 controls[i] = create(i);
-                flow.Controls.Add(controls[i]);
+                controls[i].SetBounds(8 + (i % perRow) * width, 20 + (i / perRow) * 26, width - 4, 22);
+                group.Controls.Add(controls[i]);
             }
             group.Visible = count > 0;
+            group.Height = 28 + (count + perRow - 1) / perRow * 26;
+            group.Top = NextTop;
+            if (count > 0) NextTop += group.Height + 6;
             return controls;
         }
 
