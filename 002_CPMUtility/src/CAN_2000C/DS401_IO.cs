@@ -35,12 +35,11 @@ namespace CPMUtility.CAN_2000C
         /// The number of sub-indexes of an object (its sub-index 0), or 0 where the module lacks
         /// the object.
         /// </summary>
-        public byte ReadCount(ushort index)
+        private byte ReadCount(ushort index)
         {
-            byte[] buffer = new byte[100];
-            uint len;
-            if (MForm.API.SDOReadData(NodeID, index, 0, out len, buffer) != 0 || len == 0) return 0;
-            return buffer[0];
+            int count;
+            ReadValue(index, 0, out count);
+            return (byte)count;
         }
 
         /// <summary>
