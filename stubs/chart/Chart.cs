@@ -2,6 +2,7 @@
 // NotImplementedException as soon as a series or chart area is added): only the members that
 // the PM pages use. It draws each series' points plainly: polar series as rays from the centre
 // (X the angle in degrees, Y the length), other series as columns against AxisX/AxisY.Maximum.
+// Like the real control, a chart repaints when a series' points or an axis maximum change.
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;
@@ -16,19 +17,33 @@ namespace System.Windows.Forms.DataVisualization.Charting
     public class NamedCollection<T> : Collection<T> where T : class
     {
         readonly Func<T, string> name;
-        internal NamedCollection(Func<T, string> name) { this.name = name; }
+        readonly Action<T> added;
+        internal NamedCollection(Func<T, string> name, Action<T> added = null) { this.name = name; this.added = added; }
         public T this[string key] { get { return this.First(item => name(item) == key); } }
+
+        protected override void InsertItem(int index, T item)
+        {
+            base.InsertItem(index, item);
+            added?.Invoke(item);
+        }
     }
 
     public class Chart : Control, ISupportInitialize
     {
-        public NamedCollection<Series> Series { get; } = new NamedCollection<Series>(s => s.Name);
-        public NamedCollection<ChartArea> ChartAreas { get; } = new NamedCollection<ChartArea>(a => a.Name);
+        public NamedCollection<Series> Series { get; }
+        public NamedCollection<ChartArea> ChartAreas { get; }
         public NamedCollection<Legend> Legends { get; } = new NamedCollection<Legend>(l => l.Name);
         public ChartDashStyle BorderlineDashStyle { get; set; }
         public Color BackSecondaryColor { get; set; }
 
-        public Chart() { DoubleBuffered = true; BackColor = Color.White; }
+        public Chart()
+        {
+            DoubleBuffered = true;
+            BackColor = Color.White;
+            Series = new NamedCollection<Series>(s => s.Name, s => s.Points.Changed += Invalidate);
+            ChartAreas = new NamedCollection<ChartArea>(a => a.Name, a => a.AxisX.Changed = a.AxisY.Changed = Invalidate);
+        }
+
         public void BeginInit() { }
         public void EndInit() { }
 
@@ -101,6 +116,13 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
     public class DataPointCollection : Collection<DataPoint>
     {
+        internal Action Changed;
+
+        protected override void InsertItem(int index, DataPoint item) { base.InsertItem(index, item); Changed?.Invoke(); }
+        protected override void SetItem(int index, DataPoint item) { base.SetItem(index, item); Changed?.Invoke(); }
+        protected override void RemoveItem(int index) { base.RemoveItem(index); Changed?.Invoke(); }
+        protected override void ClearItems() { base.ClearItems(); Changed?.Invoke(); }
+
         public int AddXY(double x, double y)
         {
             Add(new DataPoint(x, y));
@@ -129,7 +151,9 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public double Interval { get; set; }
         public double IntervalOffset { get; set; }
         public bool IsLabelAutoFit { get; set; } = true;
-        public double Maximum { get; set; } = double.NaN;
+        internal Action Changed;
+        double maximum = double.NaN;
+        public double Maximum { get { return maximum; } set { maximum = value; Changed?.Invoke(); } }
         public LabelStyle LabelStyle { get; } = new LabelStyle();
     }
 
