@@ -105,14 +105,23 @@ namespace CPMUtility.CAN_2000C
             return controls;
         }
 
-        private void RefreshInputs()
+        /// <summary>
+        /// Sets each box from its channel's bit, reading each sub-index once for its 8 channels.
+        /// </summary>
+        private void ReadDigital(ushort index, CheckBox[] boxes)
         {
             int value = 0;
-            for (int i = 0; i < DI_Box.Length; i++)
+            for (int i = 0; i < boxes.Length; i++)
             {
-                if (BitOf(i) == 0) ReadValue(DigitalInput, SubIndexOf(i), out value);
-                DI_Box[i].Checked = ((value >> BitOf(i)) & 1) == 1;
+                if (BitOf(i) == 0) ReadValue(index, SubIndexOf(i), out value);
+                boxes[i].Checked = ((value >> BitOf(i)) & 1) == 1;
             }
+        }
+
+        private void RefreshInputs()
+        {
+            int value;
+            ReadDigital(DigitalInput, DI_Box);
             for (int i = 0; i < AI_Label.Length; i++)
             {
                 if (ReadValue(AnalogInput, (byte)(i + 1), out value))
@@ -122,12 +131,8 @@ namespace CPMUtility.CAN_2000C
 
         private void RefreshOutputs()
         {
-            int value = 0;
-            for (int i = 0; i < DO_Box.Length; i++)
-            {
-                if (BitOf(i) == 0) ReadValue(DigitalOutput, SubIndexOf(i), out value);
-                DO_Box[i].Checked = ((value >> BitOf(i)) & 1) == 1;
-            }
+            int value;
+            ReadDigital(DigitalOutput, DO_Box);
             for (int i = 0; i < AO_Value.Length; i++)
             {
                 if (ReadValue(AnalogOutput, (byte)(i + 1), out value)) AO_Value[i].Value = value & 0xFFFF;
