@@ -22,7 +22,7 @@ namespace PISOCM100_Net {
         public const int _2_CM100_ActiveBoardError = 2;
         public const int _3_CM100_BoardNumberError = 3;  // #### Invalid Board Number
         public const int _4_CM100_PortNumberError = 4;  // #### Invalid Port Number
-        public const int _5_CM100_InitError = 7;  // #### Cannot find any hardware
+        public const int _5_CM100_InitError = 5;  // #### Cannot find any hardware
 
         public const int _21_CM100_SoftBufferIsEmpty = 21;
         public const int _22_CM100_SoftBufferIsFull = 22;
