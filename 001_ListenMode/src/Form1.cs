@@ -85,18 +85,17 @@ public partial class Form1 : Form
             case 2:      //50kbps
                 DelayTime = 3;
                 break;
-            // 125, 500 and 800 kbps leave DelayTime at whatever the previous selection set.
             case 3:      //125kbps
-                // do nothing
+                DelayTime = 1;
                 break;
             case 4:     //250kbps
                 DelayTime = 1;
                 break;
             case 5:     //500kbps
-                // do nothing
+                DelayTime = 0;
                 break;
             case 6:     //800kbps
-                // do nothing
+                DelayTime = 0;
                 break;
             case 7:     //1Mbps
                 DelayTime = 0;
@@ -323,6 +322,8 @@ public partial class Form1 : Form
             ISADD[NODE] = 0;
             Btn_AddNode.Enabled = true;
             Btn_AddNode.Visible = true;
+            Btn_LoadEDS.Enabled = true;
+            Btn_LoadEDS.Visible = true;
             Btn_Remove.Enabled = false;
             List_EntryData.Items.Clear();
         }
