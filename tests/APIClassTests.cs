@@ -1,5 +1,6 @@
 using System.Linq;
 using CPMUtility;
+using Microsoft.Win32;
 using Xunit;
 
 namespace Tests
@@ -148,12 +149,31 @@ namespace Tests
             api.SendSYNCMsg(0x81, 0, 0);
             Assert.Equal("", api.SYNCDate[0, 0]);
             api.ShutdownMaster();
+
+            // The I-7565-CPM's board number is its COM port, here above 15.
+            var serial = Master("I-7565-CPM", 16);
+            Assert.Equal(0, serial.SendSYNCMsg(0x80, 100, 0));
+            Assert.False(string.IsNullOrEmpty(serial.SYNCDate[16, 0]));
+            serial.ShutdownMaster();
         }
 
         [Fact]
-        public void ScanComPortFindsTheConverter()
+        public void ScanComPortFindsEveryConverter()
         {
-            Dialogs.InSerialFolder(() => Assert.Equal(new[] { "COM3" }, new WMIClass().ScanComPort()));
+            Dialogs.InSerialFolder(() => Assert.Equal(new[] { "COM16", "COM3" }, new WMIClass().ScanComPort().OrderBy(port => port)));
+
+            // A machine without serial ports has no SerialComm key.
+            RegistryKey map = Registry.LocalMachine.OpenSubKey(@"Hardware\DeviceMap", true);
+            RegistryKey comm = map.OpenSubKey("SerialComm");
+            string[] names = comm.GetValueNames();
+            object[] values = names.Select(name => comm.GetValue(name)).ToArray();
+            map.DeleteSubKeyTree("SerialComm");
+            try { Assert.Empty(new WMIClass().ScanComPort()); }
+            finally
+            {
+                comm = map.CreateSubKey("SerialComm");
+                for (int i = 0; i < names.Length; i++) comm.SetValue(names[i], values[i]);
+            }
         }
     }
 }

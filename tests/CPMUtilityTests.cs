@@ -62,7 +62,7 @@ namespace Tests
             Driver("CPM100");
             Assert.Equal(new[] { "Board 0:" }, Items("Combo_Board"));
             Driver("I-7565-CPM");
-            Assert.Equal(new[] { "COM3:" }, Items("Combo_Board"));
+            Assert.Equal(new[] { "COM16:", "COM3:" }, Items("Combo_Board").OrderBy(port => port));
             Driver("PISO-CAN");
             Assert.Equal(new[] { "Board 0-1", "Board 0-2" }, Items("Combo_Board"));
 
@@ -94,7 +94,7 @@ namespace Tests
         public void ScanListsTheNodesAndChoosingOneOpensItsPage()
         {
             TabPage page = OpenNode(6);
-            Assert.Equal(new[] { "Node: 005", "Node: 006", "Node: 007", "Node: 008", "Node: 010", "Node: 011", "Node: 012", "Node: 020" }, Items("List_Node"));
+            Assert.Equal(new[] { "Node: 005", "Node: 006", "Node: 007", "Node: 008", "Node: 010", "Node: 011", "Node: 012", "Node: 013", "Node: 020" }, Items("List_Node"));
             byte state;
             Assert.Equal(6, form.API.NodeNo);
             Assert.Equal(0, form.API.NMTGetState(6, out state));

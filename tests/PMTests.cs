@@ -110,6 +110,10 @@ namespace Tests
             Dialogs.Field<TextBox>(page, "textBoxBaseVoltageDipSwell").Text = "300";
             Dialogs.Click(page, "buttonModifyVoltageDipSwell");
             Assert.Equal(new byte[] { 190, 0, 250, 0, 0x2C, 1 }, Read(0x3217, 1).Concat(Read(0x3217, 2)).Concat(Read(0x3217, 3)));
+            Dialogs.Field<TextBox>(page, "textBoxVoltageDipLimit").Text = "200";
+            Dialogs.Field<TextBox>(page, "textBoxVoltageSwellLimit").Text = "";
+            Assert.Equal(new[] { "Modify Fail!!" }, Dialogs.Run(() => Dialogs.Click(page, "buttonModifyVoltageDipSwell")));
+            Assert.Equal(new byte[] { 190, 0 }, Read(0x3217, 1));
             Dialogs.Click(page, "buttonVolDipSwellDisable");
             Assert.Equal(new byte[] { 0, 0 }, Read(0x3217, 3));
         }
@@ -135,6 +139,14 @@ namespace Tests
             Dialogs.Click(page, "btnResetEnergy");
             Dialogs.Click(page, "Btn_START");
             Assert.Equal(new byte[] { 0x55, 0 }, Read(0x320A, 1));
+
+            Control<ListBox>("List_Node").SelectedItem = "Node: 012";
+            var pm4324A = (PM_4324A)Control<TabControl>("Tab_Demo").SelectedTab.Controls[0];
+            Dialogs.Click(pm4324A, "Btn_START");
+            Dialogs.Click(pm4324A, "btnResetEnergy");
+            Dialogs.Click(pm4324A, "Btn_START");
+            Assert.Equal(new byte[] { 0x55 }, Read(0x320D, 1));
+            Assert.Equal(new byte[] { 0 }, Read(0x320C, 1));
         }
 
         [Fact]
@@ -150,6 +162,7 @@ namespace Tests
                 Dialogs.Click(page, "btn_StartLog");
                 Assert.True(Dialogs.Pump(() => File.ReadAllLines(path).Length >= 2));
                 Dialogs.Click(page, "btn_StopLog");
+                Assert.False(Dialogs.Field<Timer>(page, "Timer_DataLog").Enabled);
             }
             finally { Dialogs.Click(page, "Btn_START"); }
             string[] lines = File.ReadAllLines(path);
@@ -168,10 +181,50 @@ namespace Tests
 
             Dialogs.Field<ComboBox>(page, "comboBoxSubMeter").SelectedIndex = 1;
             WhileStarted(page, () => Text(page, "TB_V_a") == "240.00000000");
+            Dialogs.Field<NumericUpDown>(page, "numericUpDownPTRatio").Value = 1.15m;
             Dialogs.Field<ComboBox>(page, "comboBoxWiringMode").SelectedIndex = 4;
             Dialogs.Click(page, "buttonModify");
+            Assert.Equal(new byte[] { 115, 0 }, Read(0x320B, 1));
             Assert.Equal(5, Read(0x320B, 6)[0]);
             Assert.Equal("3P4W", Text(page, "textBoxWiringType"));
+
+            // Sub-meter 3's angles fail to read: the chart is still drawn.
+            Dialogs.Field<ComboBox>(page, "comboBoxSubMeter").SelectedIndex = 2;
+            Select(page, "tabPageAnalysisInformation");
+            WhileStarted(page, () => Text(page, "textBoxVAngleAB") != "");
+        }
+
+        [Fact]
+        public void FirmwareVersionIsReadWhateverTheCultureOrTheReply()
+        {
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                Assert.Equal("1,05", Text(Page<PM_Utility>(10), "textBoxFirmwareVer"));
+                Control<ListBox>("List_Node").SelectedItem = "Node: 012";
+                Assert.Equal("2,01", Text(Control<TabControl>("Tab_Demo").SelectedTab.Controls[0], "textBoxFirmwareVer"));
+            }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+            Control<ListBox>("List_Node").SelectedItem = "Node: 013";
+            Assert.Equal("0", Text(Control<TabControl>("Tab_Demo").SelectedTab.Controls[0], "textBoxFirmwareVer"));
+        }
+
+        [Fact]
+        public void ModifyStopsWaitingForAWiringTheMeterDoesNotReport()
+        {
+            var page = Page<PM_Utility>(13);
+            Dialogs.Field<ComboBox>(page, "comboBoxWiringMode").SelectedIndex = 2;
+            Dialogs.Click(page, "buttonModify");
+            Assert.Equal(3, Read(0x320B, 3)[0]);
+            Assert.Equal("3P4W", Text(page, "textBoxWiringType"));
+
+            Control<ListBox>("List_Node").SelectedItem = "Node: 012";
+            var pm4324A = (PM_4324A)Control<TabControl>("Tab_Demo").SelectedTab.Controls[0];
+            Dialogs.Field<ComboBox>(pm4324A, "comboBoxWiringMode").SelectedIndex = 2;
+            Dialogs.Click(pm4324A, "buttonModify");
+            Assert.Equal(3, Read(0x320B, 6)[0]);
+            Assert.Equal("3P4W", Text(pm4324A, "textBoxWiringType"));
         }
     }
 }

@@ -626,10 +626,10 @@ namespace CPMUtility
 
         /// <summary>
         /// Time of day ("HH:mm:ss") at which each cyclic SYNC slot was started, indexed [BoardNo,
-        /// slot]. SendSYNCMsg writes to it, so BoardNo must be below 16 and there are 5 slots per
-        /// board.
+        /// slot]. SendSYNCMsg writes to it; the 256 rows cover every byte BoardNo (a COM port
+        /// number for I-7565-CPM), and there are 5 slots per board.
         /// </summary>
-        public string[,] SYNCDate = new string[16, 5];
+        public string[,] SYNCDate = new string[256, 5];
 
         /// <summary>
         /// The ISR delegates are built once here, so that InitMaster can register the same
@@ -2107,7 +2107,7 @@ namespace CPMUtility
                         // Any other change means a cycle ahead was removed and the driver moved
                         // later entries forward. The times are shifted one slot left to follow
                         // them; for example, slot 3's time moves to slot 2. The shift stops at the
-                        // first slot that was empty before.
+                        // first slot that was empty before; a last slot that was full is emptied.
                         for (UInt16 j = i; j < 4; j++)
                         {
                             if (Draw_Cobid[j] == 0) break;
@@ -2116,6 +2116,7 @@ namespace CPMUtility
                                 SYNCDate[BoardNo, j] = SYNCDate[BoardNo, j+1];
                             }
                         }
+                        if (Draw_Cobid[4] != 0) SYNCDate[BoardNo, 4] = "";
                         break;
                     }
                 }

@@ -56,8 +56,8 @@ namespace CPMUtility
             rk = Registry.LocalMachine.OpenSubKey(@"Hardware\DeviceMap\SerialComm");
             int i;
             byte b;
-            // Throws if the SerialComm key is absent, since rk is then null.
-            string[] skey = rk.GetValueNames();
+            // An absent SerialComm key (a machine without serial ports) gives an empty list.
+            string[] skey = rk == null ? new string[0] : rk.GetValueNames();
             b = 0;
             foreach (string ss in skey)
             {
@@ -88,7 +88,7 @@ namespace CPMUtility
                             string sddd = sp.ReadLine();
 
                             // A port counts as the device only if its reply line contains this
-                            // identity string; other replies are ignored but the scan still stops.
+                            // identity string; other replies are ignored and the scan goes on.
                             if (sddd.Contains("!007565CPM"))
                             {
                                 // Found ports are stored back into the front of skey, reusing the
@@ -98,9 +98,6 @@ namespace CPMUtility
                                 b++;
                             }
                             sp.Close();
-                            // The loop ends after the first matching-name port that opens and
-                            // answers, so at most one port is probed successfully.
-                            break;
                         }
                         catch (System.InvalidOperationException ex)
                         {
@@ -116,6 +113,7 @@ namespace CPMUtility
                 }
                 catch (Exception ex) { MessageBox.Show(ex.Message); }
             }
+            if (rk != null) rk.Close();
             string[] comports = new string[b];
             Array.Copy(skey, comports, b);
             return comports;
@@ -152,9 +150,8 @@ namespace CPMUtility
 
 
             // Input is a 14-character yyyyMMddHHmmss prefix, e.g. "20240115083000" becomes
-            // "01/15/2024 08:30:00" and is parsed with the current culture, so day and month order
-            // depends on it.
-            return DateTime.Parse(((month) + ("/" + ((day) + ("/" + ((year) + (" " + ((hour) + (":" + ((min) + (":" + sec)))))))))));
+            // "01/15/2024 08:30:00" and is parsed month first, whatever the culture.
+            return DateTime.Parse(((month) + ("/" + ((day) + ("/" + ((year) + (" " + ((hour) + (":" + ((min) + (":" + sec)))))))))), System.Globalization.CultureInfo.InvariantCulture);
 
         }
     }

@@ -133,10 +133,9 @@ namespace CPMUtility.PM_Utility
             textBoxFirmwareVer.Enabled = true;
 
             // The firmware version is taken as the first four characters of the reply, decoded
-            // with the system ANSI code page and parsed with the current culture. A reply shorter
-            // than four characters, or a culture that uses a comma decimal separator, makes this
-            // throw.
-            Module.Version = float.Parse(str.Substring(0,4));
+            // with the system ANSI code page and parsed with a dot as the decimal separator,
+            // whatever the culture. A failed read or a reply that is no number leaves it 0.
+            float.TryParse(str.Substring(0,4), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out Module.Version);
             textBoxFirmwareVer.Text = Module.Version.ToString();
 
             Array.Clear(data, 0, data.Length);
@@ -338,8 +337,8 @@ namespace CPMUtility.PM_Utility
             
             // The PT ratio is sent scaled by 100 in a 16-bit word. For example, 1.5 becomes 150,
             // written low byte 0x96 then high byte 0x00. A ratio above 655.35 overflows the ushort
-            // cast.
-            Module.PT = (UInt16)((double)numericUpDownPTRatio.Value * 100);
+            // cast. The product is taken in decimal, so 1.15 gives 115, not 114.
+            Module.PT = (UInt16)(numericUpDownPTRatio.Value * 100);
 
             addr = 12811;
             // Sub_Meter 4 and above is treated as the separate "m5" circuit with its own subindex
@@ -458,10 +457,11 @@ namespace CPMUtility.PM_Utility
 
             // Waits until the meter reports the wiring type just written. Combo index n is
             // expected back as type 0x09 + n. Any type at or above 0x0E ends the wait as well,
-            // since an (HW) mode will never equal the selection. This loop has no timeout, so a
-            // meter that keeps returning another value keeps the UI here. DoEvents keeps the
-            // window painting meanwhile.
-            while(true)
+            // since an (HW) mode will never equal the selection. A meter that keeps returning
+            // another value ends the wait after three seconds, showing the type it reported.
+            // DoEvents keeps the window painting meanwhile.
+            System.Diagnostics.Stopwatch wait = System.Diagnostics.Stopwatch.StartNew();
+            while(wait.ElapsedMilliseconds < 3000)
             {
                 MForm.API.SDOReadData(MForm.API.NodeNo, addr, index, out ret, data);
                 // Example: index 2 (3P3W2CT) matches when data[0] is 0x0B, because 0x0B - 0x09 =
@@ -875,6 +875,7 @@ namespace CPMUtility.PM_Utility
             //PM_RealTimePVNAngle_VA-VB-VC
             sw.Reset();
             sw.Start();
+            int retry = 0;
 
             for (i = 1; i <= 3; i++)
             {
@@ -887,10 +888,10 @@ namespace CPMUtility.PM_Utility
                 j = MForm.API.SDOReadData(MForm.API.NodeNo, addr, index, out ret, data);
 
                 Module.VAngle[i - 1] = BitConverter.ToSingle(data, 0);
-                // A failed voltage-angle read repeats the same subindex until it succeeds, so a
-                // meter that keeps failing makes this loop run without end. The current- and
-                // power-angle reads below are not retried.
-                if (j != 0x00)
+                // A failed voltage-angle read repeats the same subindex, three times at most in
+                // this pass, so a meter that keeps failing cannot hold the timer thread. The
+                // current- and power-angle reads below are not retried.
+                if (j != 0x00 && retry++ < 3)
                 {
                     i--;
                 }

@@ -16,9 +16,9 @@ namespace CPMUtility.PM_Utility
             byte[] buffer = new byte[100];
             byte[] write_buffer = new byte[4];
             
-            // Writing the single byte 'U' to 0x320C sub 1 triggers the energy-total reset. The
-            // padding bytes are not sent because Len is 1.
-            Pindex = 0x320C; sIndex = 1; Len = 1;
+            // Writing the single byte 'U' to 0x320D sub 1 triggers the energy-total reset (0x320C
+            // holds the harmonic phase selectors). The padding bytes are not sent because Len is 1.
+            Pindex = 0x320D; sIndex = 1; Len = 1;
             write_buffer[0] = (byte)'U';
             write_buffer[1] = (byte)'\0';
             write_buffer[2] = (byte)'\0';
@@ -111,8 +111,10 @@ namespace CPMUtility.PM_Utility
             // the Module arrays written in Timer_DataLog_Tick.
             headerLog += "V_a,I_a,kW_a,kVAR_a,kVA_a,PF_a,kWh_a,kVARh_a,kVAh_a,V_b,I_b,kW_b,kVAR_b,kVA_b,PF_b,kWh_b,kVARh_b,kVAh_b,V_c,I_c,kW_c,kVAR_c,kVA_c,PF_c,kWh_c,kVARh_c,kVAh_c,V_avg,I_avg,kW_tot,kVAR_tot,kVA_tot,PF_tot,kWh_tot,kVARh_tot,kVAh_tot,";
             //Freq.
+            if (panel_grpCh5.Visible)
+                headerLog += "Freq_a,Freq_b,";
             if (panel_grpCh4.Visible)
-                headerLog += "Freq_a,Freq_b,Freq_c,Freq_Max,";
+                headerLog += "Freq_c,Freq_Max,";
                   
             try
             {
@@ -233,6 +235,8 @@ namespace CPMUtility.PM_Utility
             if (RST != 0)
             {
                 MessageBox.Show("DO Error!!");
+                Module.DO1_val ^= 0x01;
+                return;
             }
 
             textBox_DO1.Text = Module.DO1_val.ToString();
@@ -273,6 +277,8 @@ namespace CPMUtility.PM_Utility
             if (RST != 0)
             {
                 MessageBox.Show("DO Error!!");
+                Module.DO2_val ^= 0x01;
+                return;
             }
 
             textBox_DO2.Text = Module.DO2_val.ToString();
@@ -314,6 +320,8 @@ namespace CPMUtility.PM_Utility
             if (RST != 0)
             {
                 MessageBox.Show("DO Error!!");
+                Module.PowerOn_DO1 ^= 0x01;
+                return;
             }
 
             textBox_PwrOn1.Text = Module.PowerOn_DO1.ToString();
@@ -361,6 +369,8 @@ namespace CPMUtility.PM_Utility
             if (RST != 0)
             {
                 MessageBox.Show("DO Error!!");
+                Module.PowerOn_DO2 ^= 0x01;
+                return;
             }
 
             textBox_PwrOn2.Text = Module.PowerOn_DO2.ToString();
@@ -455,13 +465,18 @@ namespace CPMUtility.PM_Utility
             byte[] write_buffer = new byte[4];
             UInt16 voltemp;
 
+            // Nothing is sent unless all three texts are numbers from 0 to 65535, so the limits
+            // are never left partly applied.
+            if (!UInt16.TryParse(textBoxVoltageDipLimit.Text, out voltemp) || !UInt16.TryParse(textBoxVoltageSwellLimit.Text, out voltemp) || !UInt16.TryParse(textBoxBaseVoltageDipSwell.Text, out voltemp))
+            {
+                MessageBox.Show("Modify Fail!!");
+                return;
+            }
 
             Pindex = 0x3217;
             sIndex = 1;
             Len = 2;
-            // UInt16.Parse throws on empty, non-numeric or out-of-range text (above 65535).
-            // Nothing has been sent at that point. A throw in the later fields leaves the limits
-            // written before it already applied.
+            // The three texts were checked above, so these parses cannot throw.
             voltemp = UInt16.Parse(textBoxVoltageDipLimit.Text);         
             // The value is sent little-endian in two bytes. For example, 230 gives 0xE6, 0x00 and
             // 300 gives 0x2C, 0x01.

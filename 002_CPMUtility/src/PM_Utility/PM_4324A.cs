@@ -639,6 +639,11 @@ namespace CPMUtility.PM_Utility
             0,
             0,
             131072});
+            numericUpDownPTRatio.Minimum = new decimal(new int[] {
+            1,
+            0,
+            0,
+            131072});
             numericUpDownPTRatio.Name = "numericUpDownPTRatio";
             numericUpDownPTRatio.Size = new System.Drawing.Size(80, 23);
             numericUpDownPTRatio.TabIndex = 3;
@@ -665,6 +670,11 @@ namespace CPMUtility.PM_Utility
             numericUpDownCTRatio.Location = new System.Drawing.Point(521, 30);
             numericUpDownCTRatio.Maximum = new decimal(new int[] {
             65535,
+            0,
+            0,
+            0});
+            numericUpDownCTRatio.Minimum = new decimal(new int[] {
+            1,
             0,
             0,
             0});

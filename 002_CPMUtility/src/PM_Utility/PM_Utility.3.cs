@@ -78,6 +78,8 @@ namespace CPMUtility.PM_Utility
             if (RST != 0)
             {
                 MessageBox.Show("DO Error!!");
+                Module.DO1_val ^= 0x01;
+                return;
             }
 
             textBox_DO1.Text = Module.DO1_val.ToString();
@@ -118,6 +120,8 @@ namespace CPMUtility.PM_Utility
             if (RST != 0)
             {
                 MessageBox.Show("DO Error!!");
+                Module.DO2_val ^= 0x01;
+                return;
             }
 
             textBox_DO2.Text = Module.DO2_val.ToString();
@@ -157,6 +161,8 @@ namespace CPMUtility.PM_Utility
             if (RST != 0)
             {
                 MessageBox.Show("DO Error!!");
+                Module.PowerOn_DO1 ^= 0x01;
+                return;
             }
 
             textBox_PwrOn1.Text = Module.PowerOn_DO1.ToString();
@@ -204,6 +210,8 @@ namespace CPMUtility.PM_Utility
             if (RST != 0)
             {
                 MessageBox.Show("DO Error!!");
+                Module.PowerOn_DO2 ^= 0x01;
+                return;
             }
 
             textBox_PwrOn2.Text = Module.PowerOn_DO2.ToString();
@@ -298,13 +306,18 @@ namespace CPMUtility.PM_Utility
             byte[] write_buffer = new byte[4];
             UInt16 voltemp;
 
+            // Nothing is sent unless all three texts are numbers from 0 to 65535, so the limits
+            // are never left partly applied.
+            if (!UInt16.TryParse(textBoxVoltageDipLimit.Text, out voltemp) || !UInt16.TryParse(textBoxVoltageSwellLimit.Text, out voltemp) || !UInt16.TryParse(textBoxBaseVoltageDipSwell.Text, out voltemp))
+            {
+                MessageBox.Show("Modify Fail!!");
+                return;
+            }
 
             Pindex = 0x3217;
             sIndex = 1;
             Len = 2;
-            // UInt16.Parse throws on empty, non-numeric or out-of-range text (above 65535).
-            // Nothing has been sent at that point. A throw in the later fields leaves the limits
-            // written before it already applied.
+            // The three texts were checked above, so these parses cannot throw.
             voltemp = UInt16.Parse(textBoxVoltageDipLimit.Text);         
             // The value is sent little-endian in two bytes. For example, 230 gives 0xE6, 0x00 and
             // 300 gives 0x2C, 0x01.

@@ -287,9 +287,9 @@ namespace CPMUtility.PM_Utility
             string strVer = System.Text.Encoding.Default.GetString(dataReaded);            
             this.textBoxFirmwareVer.Enabled = true;
             // The firmware version is read as text and only its first four characters are parsed
-            // as a number. float.Parse uses the current culture, so the decimal separator in those
-            // characters must match it or this throws.
-            this.Module.Version = float.Parse(strVer.Substring(0, 4));
+            // as a number, with a dot as the decimal separator whatever the culture. A failed read
+            // or a reply that is no number leaves it 0.
+            float.TryParse(strVer.Substring(0, 4), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out this.Module.Version);
             this.textBoxFirmwareVer.Text = this.Module.Version.ToString();
             // The shared buffer is cleared so the phase-sequence read below cannot show leftover
             // version bytes if it returns fewer bytes.
@@ -368,8 +368,9 @@ namespace CPMUtility.PM_Utility
             this.Refresh();
 
             // The PT ratio is sent as a fixed-point value scaled by 100, so 1.5 is sent as 150.
-            // The cast to ushort truncates, so 2.345 becomes 234.
-            this.Module.PT = (ushort)((double)(this.numericUpDownPTRatio.Value) * 100);
+            // The cast to ushort truncates, so 2.345 becomes 234; the product is taken in decimal,
+            // so 1.15 becomes 115, not 114.
+            this.Module.PT = (ushort)(this.numericUpDownPTRatio.Value * 100);
             // The CT ratio is sent unscaled. The cast keeps only the integer part of the control
             // value.
             this.Module.CT = (ushort)this.numericUpDownCTRatio.Value;
@@ -470,10 +471,11 @@ namespace CPMUtility.PM_Utility
                 subindex = 0x01;
 
 
-                // Polls every 10 ms until the meter reports the new wiring type.
-                // Application.DoEvents keeps the window painting while this runs on the UI thread.
-                // The loop exits only through the two breaks above.
-                while (true)
+                // Polls every 10 ms until the meter reports the new wiring type, for at most three
+                // seconds. Application.DoEvents keeps the window painting while this runs on the
+                // UI thread. The loop exits through the two breaks below or at the timeout.
+                System.Diagnostics.Stopwatch wait = System.Diagnostics.Stopwatch.StartNew();
+                while (wait.ElapsedMilliseconds < 3000)
                 {
                     MForm.API.SDOReadData(MForm.API.NodeNo, index, subindex, out errorCode, dataReaded);
                     // The read-back wiring type is offset by 9 from the combo index. For example,
