@@ -17,6 +17,15 @@ namespace Tests
             return (T)OpenNode(node).Controls[0];
         }
 
+        /// <summary>
+        /// Chooses another node of the scanned list and returns its page.
+        /// </summary>
+        T Choose<T>(int node) where T : Control
+        {
+            Control<ListBox>("List_Node").SelectedItem = "Node: " + node.ToString("D3");
+            return (T)Control<TabControl>("Tab_Demo").SelectedTab.Controls[0];
+        }
+
         static string Text(object page, string name)
         {
             return Dialogs.Field<Control>(page, name).Text;
@@ -127,8 +136,7 @@ namespace Tests
             Dialogs.Click(threePhase, "Btn_START");
             Assert.Equal(new byte[] { 0x55 }, Read(0x320C, 1));
 
-            Control<ListBox>("List_Node").SelectedItem = "Node: 011";
-            var page = (PM_Utility)Control<TabControl>("Tab_Demo").SelectedTab.Controls[0];
+            var page = Choose<PM_Utility>(11);
             Assert.False(Dialogs.Field<Panel>(page, "panel_grpCh1").Visible);
             Assert.Contains(Dialogs.Field<TabPage>(page, "tabPageDoRelay"), Dialogs.Field<TabControl>(page, "tabControl2").TabPages.Cast<TabPage>());
             Assert.Equal("N/A", Text(page, "textBoxWiringType"));
@@ -140,8 +148,7 @@ namespace Tests
             Dialogs.Click(page, "Btn_START");
             Assert.Equal(new byte[] { 0x55, 0 }, Read(0x320A, 1));
 
-            Control<ListBox>("List_Node").SelectedItem = "Node: 012";
-            var pm4324A = (PM_4324A)Control<TabControl>("Tab_Demo").SelectedTab.Controls[0];
+            var pm4324A = Choose<PM_4324A>(12);
             Dialogs.Click(pm4324A, "Btn_START");
             Dialogs.Click(pm4324A, "btnResetEnergy");
             Dialogs.Click(pm4324A, "Btn_START");
@@ -202,12 +209,10 @@ namespace Tests
             try
             {
                 Assert.Equal("1,05", Text(Page<PM_Utility>(10), "textBoxFirmwareVer"));
-                Control<ListBox>("List_Node").SelectedItem = "Node: 012";
-                Assert.Equal("2,01", Text(Control<TabControl>("Tab_Demo").SelectedTab.Controls[0], "textBoxFirmwareVer"));
+                Assert.Equal("2,01", Text(Choose<PM_4324A>(12), "textBoxFirmwareVer"));
             }
             finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
-            Control<ListBox>("List_Node").SelectedItem = "Node: 013";
-            Assert.Equal("0", Text(Control<TabControl>("Tab_Demo").SelectedTab.Controls[0], "textBoxFirmwareVer"));
+            Assert.Equal("0", Text(Choose<PM_Utility>(13), "textBoxFirmwareVer"));
         }
 
         [Fact]
@@ -219,8 +224,7 @@ namespace Tests
             Assert.Equal(3, Read(0x320B, 3)[0]);
             Assert.Equal("3P4W", Text(page, "textBoxWiringType"));
 
-            Control<ListBox>("List_Node").SelectedItem = "Node: 012";
-            var pm4324A = (PM_4324A)Control<TabControl>("Tab_Demo").SelectedTab.Controls[0];
+            var pm4324A = Choose<PM_4324A>(12);
             Dialogs.Field<ComboBox>(pm4324A, "comboBoxWiringMode").SelectedIndex = 2;
             Dialogs.Click(pm4324A, "buttonModify");
             Assert.Equal(3, Read(0x320B, 6)[0]);
