@@ -56,7 +56,7 @@ public partial class Form1 : Form
         do
         {
             ISADD[i] = 0;
-            i = Convert.ToInt16(i + 1);
+            i++;
         }
         while (i <= 128);
     }
@@ -184,7 +184,7 @@ public partial class Form1 : Form
             do
             {
                 ISADD[i] = 0;
-                i = Convert.ToInt16(i + 1);
+                i++;
             }
             while (i <= 128);
             List_EntryData.Items.Clear();
@@ -198,7 +198,7 @@ public partial class Form1 : Form
 
         if (ret != 0)
         {
-            errstr = "AddNode Error, = " + ret.ToString("D"); ;
+            errstr = "AddNode Error, = " + ret.ToString("D");
             MessageBox.Show(errstr);
         }
         else
@@ -314,7 +314,7 @@ public partial class Form1 : Form
         ret = CPM100.CPM100_RemoveNode(BOARD, NODE, BlockMode);   
         if (ret != 0)
         {
-            errstr = "RemoveNode Error, = " + ret.ToString("D"); ;
+            errstr = "RemoveNode Error, = " + ret.ToString("D");
             MessageBox.Show(errstr);
         }
         else
@@ -339,7 +339,7 @@ public partial class Form1 : Form
         ret = CPM100.CPM100_NMTGetState(BOARD, NODE, out state, BlockMode); 
         if (ret == 0)
         {
-            string buffer; buffer = "NMT State:";
+            string buffer = "NMT State:";
             // Any other state value leaves just the "NMT State:" prefix.
             switch (state)
             {
@@ -365,11 +365,10 @@ public partial class Form1 : Form
             ret = CPM100.CPM100_ReadLastEMCY(BOARD, NODE,
                                            out emcy_dataleng,
                                            emcy_data, BlockMode);
-            // A return code of 15 is treated like 0, and the data is still shown.
-            if (ret == 0 | ret == 15)
+            // An empty buffer (_15_CPM_DataEmpty) is treated like 0, and the data is still shown.
+            if (ret == 0 | ret == CPM100._15_CPM_DataEmpty)
             {
-                string buffer;
-                buffer = "EMCY " + emcy_id.ToString("X") + " : ";
+                string buffer = "EMCY " + emcy_id.ToString("X") + " : ";
                 for (i = 0; i <= 7; i++)
                 {
                     buffer = buffer + emcy_data[i].ToString("X2") + " ";
@@ -401,10 +400,9 @@ public partial class Form1 : Form
                                                   out RxPDO_flag,
                                                   out RxPDO_dataleng,
                                                   RxPDO_data, BlockMode);
-                if (ret == 0 | ret == 15)
+                if (ret == 0 | ret == CPM100._15_CPM_DataEmpty)
                 {
-                    string buffer;
-                    buffer = "RxPDO " + PDO_ID_Array[i].ToString("X") + " : ";
+                    string buffer = "RxPDO " + PDO_ID_Array[i].ToString("X") + " : ";
                     for (j = 0; j <= 7; j++)
                     {
                         buffer = buffer + RxPDO_data[j].ToString("X2") + " ";
@@ -432,10 +430,9 @@ public partial class Form1 : Form
 
                 ret = CPM100.CPM100_GetPDOLastData(BOARD, PDO_ID_Array[i], out TxPDO_flag, out TxPDO_datalen, TxPDO_data, BlockMode);              
 
-                if (ret == 0 | ret == 15)
+                if (ret == 0 | ret == CPM100._15_CPM_DataEmpty)
                 {
-                    string buffer;
-                    buffer = "TxPDO " + PDO_ID_Array[i].ToString("X") + " : ";
+                    string buffer = "TxPDO " + PDO_ID_Array[i].ToString("X") + " : ";
                     for (j = 0; j <= 7; j++)
                     {
                         buffer = buffer + TxPDO_data[j].ToString("X2") + " ";

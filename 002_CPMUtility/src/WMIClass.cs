@@ -19,28 +19,20 @@ namespace CPMUtility
         /// </summary>
         public string[] _ScanComPort()
         {
-            int iCount=0;
-            string empty = "";
-            ManagementObjectSearcher searcher = default(ManagementObjectSearcher);
-            searcher = new ManagementObjectSearcher("root\\WMI", "SELECT * FROM MSSerial_PortName Where InstanceName like '%VID_067B&PID_2303%'");
+            int iCount = 0;
+            ManagementObjectSearcher searcher = new ManagementObjectSearcher("root\\WMI", "SELECT * FROM MSSerial_PortName Where InstanceName like '%VID_067B&PID_2303%'");
 
-            ManagementObjectCollection queryCollection1 = default(ManagementObjectCollection);
-            queryCollection1 = searcher.Get();
-                iCount = 0;
-                foreach (ManagementBaseObject m in queryCollection1)
+                foreach (ManagementBaseObject m in searcher.Get())
                 {
-                    ManagementObject mo = (ManagementObject)m;
                     iCount++;
                 }
-                string[] ret = null;
-                ret = new string[iCount];
+                string[] ret = new string[iCount];
                 iCount = 0;
                 // The query runs a second time to fill the array sized by the first pass; if the
                 // port list changes in between, the index can run past the end.
                 foreach (ManagementObject m in searcher.Get())
                 {
-                    ManagementObject mo = m;
-                    ret[iCount++] = mo["PortName"].ToString();
+                    ret[iCount++] = m["PortName"].ToString();
                 }
                 return ret;
  
@@ -124,15 +116,13 @@ namespace CPMUtility
         /// </summary>
         public bool IsPortBusy(string Port)
         {
-            bool IsBusy = true;
             ManagementClass Win32_SerialPortConfiguration = new ManagementClass("Win32_SerialPortConfiguration");
             ManagementObjectCollection strCol = Win32_SerialPortConfiguration.GetInstances();
             foreach (ManagementObject obj in strCol)
             {
                 if (obj["Name"].ToString() == Port)
                 {
-                    IsBusy = (bool)obj["IsBusy"];
-                    return IsBusy;
+                    return (bool)obj["IsBusy"];
                 }
             }
             // A port not listed by WMI is reported as busy.
@@ -151,7 +141,7 @@ namespace CPMUtility
 
             // Input is a 14-character yyyyMMddHHmmss prefix, e.g. "20240115083000" becomes
             // "01/15/2024 08:30:00" and is parsed month first, whatever the culture.
-            return DateTime.Parse(((month) + ("/" + ((day) + ("/" + ((year) + (" " + ((hour) + (":" + ((min) + (":" + sec)))))))))), System.Globalization.CultureInfo.InvariantCulture);
+            return DateTime.Parse(month + "/" + day + "/" + year + " " + hour + ":" + min + ":" + sec, System.Globalization.CultureInfo.InvariantCulture);
 
         }
     }

@@ -380,7 +380,7 @@ namespace CPMUtility.PM_Utility
             {
                 index = 0x3209;
                 subindex = 0x01;
-                Length = (ushort)0x02;
+                Length = 0x02;
                 // The value is split low byte first: PT 300 becomes DataWrite[0] = 44 and
                 // DataWrite[1] = 1 (1*256 + 44).
                 DataWrite[0] = (byte)(this.Module.PT % 256);
@@ -389,7 +389,7 @@ namespace CPMUtility.PM_Utility
                 DataWrite[3] = 0;
                 // A non-zero return means the write failed. The message is shown, and the next
                 // write is still attempted.
-                int chk = MForm.API.SDOWriteData(MForm.API.NodeNo, index, subindex, (ushort)Length, DataWrite, out pAbortCode, dataReaded);
+                int chk = MForm.API.SDOWriteData(MForm.API.NodeNo, index, subindex, Length, DataWrite, out pAbortCode, dataReaded);
                 if (chk != 0)
                 {
                     MessageBox.Show("Setting Error!!");
@@ -397,12 +397,12 @@ namespace CPMUtility.PM_Utility
 
                 index = 0x3209;
                 subindex = 0x02;
-                Length = (ushort)0x02;
+                Length = 0x02;
                 DataWrite[0] = (byte)(this.Module.CT % 256);
                 DataWrite[1] = (byte)(this.Module.CT / 256);
                 DataWrite[2] = 0;
                 DataWrite[3] = 0;
-                chk = MForm.API.SDOWriteData(MForm.API.NodeNo, index, subindex, (ushort)Length, DataWrite, out pAbortCode, dataReaded);
+                chk = MForm.API.SDOWriteData(MForm.API.NodeNo, index, subindex, Length, DataWrite, out pAbortCode, dataReaded);
                 if (chk != 0)
                 {
                     MessageBox.Show("Setting Error!!");
@@ -412,12 +412,12 @@ namespace CPMUtility.PM_Utility
             {
                 index = 0x320B;
                 subindex = 0x01;
-                Length = (ushort)0x02;
+                Length = 0x02;
                 DataWrite[0] = (byte)(this.Module.PT % 256);
                 DataWrite[1] = (byte)(this.Module.PT / 256);
                 DataWrite[2] = 0;
                 DataWrite[3] = 0;
-                int chk = MForm.API.SDOWriteData(MForm.API.NodeNo, index, subindex, (ushort)Length, DataWrite, out pAbortCode, dataReaded);
+                int chk = MForm.API.SDOWriteData(MForm.API.NodeNo, index, subindex, Length, DataWrite, out pAbortCode, dataReaded);
                 if (chk != 0)
                 {
                     MessageBox.Show("PT ratio Setting Error!!");
@@ -425,12 +425,12 @@ namespace CPMUtility.PM_Utility
 
                 index = 0x320B;
                 subindex = 0x02;
-                Length = (ushort)0x02;
+                Length = 0x02;
                 DataWrite[0] = (byte)(this.Module.CT % 256);
                 DataWrite[1] = (byte)(this.Module.CT / 256);
                 DataWrite[2] = 0;
                 DataWrite[3] = 0;
-                chk = MForm.API.SDOWriteData(MForm.API.NodeNo, index, subindex, (ushort)Length, DataWrite, out pAbortCode, dataReaded);
+                chk = MForm.API.SDOWriteData(MForm.API.NodeNo, index, subindex, Length, DataWrite, out pAbortCode, dataReaded);
                 if (chk != 0)
                 {
                     MessageBox.Show("CT ratio Setting Error!!");
@@ -441,13 +441,13 @@ namespace CPMUtility.PM_Utility
             {
                 index = 0x320B;
                 subindex = 0x06;
-                Length = (ushort)0x01;
+                Length = 0x01;
                 // The displayed-voltage combo index is written unchanged as a one-byte value.
                 DataWrite[0] = (byte)this.comboBoxDisplayedVolt.SelectedIndex;
                 DataWrite[1] = 0;
                 DataWrite[2] = 0;
                 DataWrite[3] = 0;
-                int chk = MForm.API.SDOWriteData(MForm.API.NodeNo, index, subindex, (ushort)Length, DataWrite, out pAbortCode, dataReaded);
+                int chk = MForm.API.SDOWriteData(MForm.API.NodeNo, index, subindex, Length, DataWrite, out pAbortCode, dataReaded);
                 if (chk != 0)
                 {
                     MessageBox.Show("Voltage displayed Setting Error!!");
@@ -455,13 +455,13 @@ namespace CPMUtility.PM_Utility
 
                 index = 0x320B;
                 subindex = 0x03;
-                Length = (ushort)0x01;
+                Length = 0x01;
                 // The wiring-mode combo index is sent plus one, so index 0 is written as 1.
                 DataWrite[0] = (byte)(this.comboBoxWiringMode.SelectedIndex + 1);
                 DataWrite[1] = 0;
                 DataWrite[2] = 0;
                 DataWrite[3] = 0;
-                chk = MForm.API.SDOWriteData(MForm.API.NodeNo, index, subindex, (ushort)Length, DataWrite, out pAbortCode, dataReaded);
+                chk = MForm.API.SDOWriteData(MForm.API.NodeNo, index, subindex, Length, DataWrite, out pAbortCode, dataReaded);
                 if (chk != 0)
                 {
                     MessageBox.Show("Voltage displayed Setting Error!!");
