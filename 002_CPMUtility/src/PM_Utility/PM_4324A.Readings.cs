@@ -66,15 +66,15 @@ namespace CPMUtility.PM_Utility
             textBoxMeterType.Text = Module.Name;
 
             // Read DO, Power-on DO
-            addr = 25088;
+            addr = 0x6200;
             index = 1;
             MForm.API.SDOReadData(MForm.API.NodeNo, addr, index, out ret, data);
-            // Bit 0 is DO1 and bit 1 is DO2 in both the live state (25088) and the power-on state
-            // (8208).
+            // Bit 0 is DO1 and bit 1 is DO2 in both the live state (0x6200) and the power-on state
+            // (0x2010).
             Module.DO1_val = (Byte)(data[0] & 0x1);
             Module.DO2_val = (Byte)((data[0]>>1) & 0x1);
 
-            addr = 8208;
+            addr = 0x2010;
             index = 1;
             MForm.API.SDOReadData(MForm.API.NodeNo, addr, index, out ret, data);
             Module.PowerOn_DO1 = (Byte)(data[0] & 0x1);
@@ -126,7 +126,7 @@ namespace CPMUtility.PM_Utility
             }
 
             //PM_Firmware
-            addr = 4106;
+            addr = 0x100A;
             index = 0;
             MForm.API.SDOReadData(MForm.API.NodeNo, addr, index, out ret, data);
             str = System.Text.Encoding.Default.GetString(data);
@@ -141,7 +141,7 @@ namespace CPMUtility.PM_Utility
             Array.Clear(data, 0, data.Length);
             
             // Reads the wiring type and phase sequence for the default sub-meter. This must follow
-            // the SelectedIndex set at line 54.
+            // the SelectedIndex set above.
             comboBoxSubMeter_SelectedIndexChanged(sender, e);
 
             comboBoxDisplayedVolt.SelectedIndex = 0;
@@ -160,14 +160,14 @@ namespace CPMUtility.PM_Utility
             Sub_Meter = comboBoxSubMeter.SelectedIndex;
 
             //PM_ANA_INFO
-            addr = 12812;
+            addr = 0x320C;
             // Subindex Sub_Meter + 1 holds the phase shown first in both phase selectors. Its raw
             // value is used directly as a combo index, so it must fall inside the item range.
             index = (byte)(Sub_Meter + 1);
             MForm.API.SDOReadData(MForm.API.NodeNo, addr, index, out ret, data);
             Module.HPhase = data[0];
-            comboBoxSelect.SelectedIndex = (int)Module.HPhase;
-            comboBoxSelect2.SelectedIndex = (int)Module.HPhase;
+            comboBoxSelect.SelectedIndex = Module.HPhase;
+            comboBoxSelect2.SelectedIndex = Module.HPhase;
 
             chartAngle.Series["VA"].XAxisType = System.Windows.Forms.DataVisualization.Charting.AxisType.Primary;
             chartAngle.Series["VB"].XAxisType = System.Windows.Forms.DataVisualization.Charting.AxisType.Primary;
@@ -222,7 +222,6 @@ namespace CPMUtility.PM_Utility
         
         private void comboBoxSubMeter_SelectedIndexChanged(object sender, EventArgs e)
         {
-            #region Class1
             ushort addr;
             byte index;
             uint ret;
@@ -231,7 +230,7 @@ namespace CPMUtility.PM_Utility
             Sub_Meter = comboBoxSubMeter.SelectedIndex;
 
             //PM_ANA_INFO
-            addr = 12814;
+            addr = 0x320E;
             // Sub-meters below 4 share subindex 1 for wiring type and 3 for phase sequence. Only
             // the last circuit has separate entries.
             if (Sub_Meter < 4)
@@ -282,7 +281,7 @@ namespace CPMUtility.PM_Utility
             }
 
 
-            addr = 12814;
+            addr = 0x320E;
             if (Sub_Meter < 4) 
             {
                 index = 3; // Phase_Seq
@@ -307,18 +306,17 @@ namespace CPMUtility.PM_Utility
                     textBoxPhaseSequence.Text = "";
                     break;
             }
-#endregion
         }
 
         private void tabControl2_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (tabControl2.SelectedTab == tabPageAnalysisInformation)
             {
-                comboBoxSelect.SelectedIndex = (int)Module.HPhase;
+                comboBoxSelect.SelectedIndex = Module.HPhase;
             }
             else if (tabControl2.SelectedTab == tabPageHarmonics)
             {
-                comboBoxSelect2.SelectedIndex = (int)Module.HPhase;
+                comboBoxSelect2.SelectedIndex = Module.HPhase;
             }
         }
 
@@ -340,9 +338,9 @@ namespace CPMUtility.PM_Utility
             // cast. The product is taken in decimal, so 1.15 gives 115, not 114.
             Module.PT = (UInt16)(numericUpDownPTRatio.Value * 100);
 
-            addr = 12811;
+            addr = 0x320B;
             // Sub_Meter 4 and above is treated as the separate "m5" circuit with its own subindex
-            // layout in 12811 and 12814.
+            // layout in 0x320B and 0x320E.
             if (Sub_Meter < 4)
             {
                 index = 1; // PT ratio
@@ -373,10 +371,10 @@ namespace CPMUtility.PM_Utility
             // cast.
             Module.CT = (UInt16)numericUpDownCTRatio.Value;
 
-            addr = 12811;
+            addr = 0x320B;
             if (Sub_Meter < 4)
             {
-                // Sub-meters 0 to 3 use CT indices 2 to 5 in 12811. The last sub-meter uses its
+                // Sub-meters 0 to 3 use CT indices 2 to 5 in 0x320B. The last sub-meter uses its
                 // own block from index 8 upward, alongside PT 8, wiring 13 and voltage 14. For
                 // example, Sub_Meter 4 gives CT index 9.
                 index = (byte)(Sub_Meter + 2); // CT ratio
@@ -399,7 +397,7 @@ namespace CPMUtility.PM_Utility
                 MessageBox.Show("CT ratio Setting Error!!");
             }
 
-            addr = 12811;
+            addr = 0x320B;
             if (Sub_Meter < 4)
             {
                 index = 6;
@@ -411,7 +409,7 @@ namespace CPMUtility.PM_Utility
 
             len = 1;
             // The wiring mode is written as index + 1. This differs from the 0x09-based code that
-            // 12814 reads back, so the two tables must be kept aligned by hand.
+            // 0x320E reads back, so the two tables must be kept aligned by hand.
             DataList[0] = (byte)(comboBoxWiringMode.SelectedIndex + 0x01);
             DataList[1] = 0x00;
             DataList[2] = 0x00;
@@ -423,7 +421,7 @@ namespace CPMUtility.PM_Utility
                 MessageBox.Show("Wiring Mode Setting Error!!");
             }
 
-            addr = 12811;
+            addr = 0x320B;
             if (Sub_Meter < 4)
             {
                 index = 7;
@@ -445,7 +443,7 @@ namespace CPMUtility.PM_Utility
                 MessageBox.Show("Voltage displayed Setting Error!!");
             }
 
-            addr = 12814;
+            addr = 0x320E;
             if (Sub_Meter < 4)
             {
                 index = 1; // Wiring_Type
@@ -615,7 +613,7 @@ namespace CPMUtility.PM_Utility
 
             for (i = 1; i <= 4; i++)
             {
-                addr = 12800;
+                addr = 0x3200;
 
                 // Each sub-meter owns four consecutive subindices: phase A, B, C, then total or
                 // average. For example, Sub_Meter 2, i = 3 gives index 11. The four-element arrays
@@ -632,7 +630,7 @@ namespace CPMUtility.PM_Utility
 
             for (i = 1; i <= 4; i++)
             {
-                addr = 12801;
+                addr = 0x3201;
 
                 index = (byte)(Sub_Meter * 4 + i);
 
@@ -643,7 +641,7 @@ namespace CPMUtility.PM_Utility
 
             for (i = 1; i <= 4; i++)
             {
-                addr = 12802;
+                addr = 0x3202;
 
                 index = (byte)(Sub_Meter * 4 + i);
 
@@ -654,7 +652,7 @@ namespace CPMUtility.PM_Utility
 
             for (i = 1; i <= 4; i++)
             {
-                addr = 12803;
+                addr = 0x3203;
 
                 index = (byte)(Sub_Meter * 4 + i);
 
@@ -665,7 +663,7 @@ namespace CPMUtility.PM_Utility
 
             for (i = 1; i <= 4; i++)
             {
-                addr = 12804;
+                addr = 0x3204;
 
                 index = (byte)(Sub_Meter * 4 + i);
 
@@ -676,7 +674,7 @@ namespace CPMUtility.PM_Utility
 
             for (i = 1; i <= 4; i++)
             {
-                addr = 12805;
+                addr = 0x3205;
 
                 index = (byte)(Sub_Meter * 4 + i);
 
@@ -687,7 +685,7 @@ namespace CPMUtility.PM_Utility
 
             for (i = 1; i <= 4; i++)
             {
-                addr = 12806;
+                addr = 0x3206;
                 
                 index = (byte)(Sub_Meter * 4 + i);
 
@@ -698,7 +696,7 @@ namespace CPMUtility.PM_Utility
 
             for (i = 1; i <= 4; i++)
             {
-                addr = 12807;
+                addr = 0x3207;
                 
                 index = (byte)(Sub_Meter * 4 + i);
 
@@ -709,7 +707,7 @@ namespace CPMUtility.PM_Utility
 
             for (i = 1; i <= 4; i++)
             {
-                addr = 12808;
+                addr = 0x3208;
                 
                 index = (byte)(Sub_Meter * 4 + i);
 
@@ -720,7 +718,7 @@ namespace CPMUtility.PM_Utility
 
             for (i = 1; i <= 4; i++)
             {
-                addr = 12809;
+                addr = 0x3209;
 
                 index = (byte)(Sub_Meter * 4 + i);
 
@@ -799,13 +797,13 @@ namespace CPMUtility.PM_Utility
             sw.Start();
 
             // Read DO, Power-on DO
-            addr = 25088;
+            addr = 0x6200;
             index = 1;
             MForm.API.SDOReadData(MForm.API.NodeNo, addr, index, out ret, data);
             Module.DO1_val = (Byte)(data[0] & 0x1);
             Module.DO2_val = (Byte)((data[0] >> 1) & 0x1);
 
-            addr = 8208;
+            addr = 0x2010;
             index = 1;
             MForm.API.SDOReadData(MForm.API.NodeNo, addr, index, out ret, data);
             Module.PowerOn_DO1 = (Byte)(data[0] & 0x1);
@@ -879,7 +877,7 @@ namespace CPMUtility.PM_Utility
 
             for (i = 1; i <= 3; i++)
             {
-                addr = 12815;
+                addr = 0x320F;
 
                 // Angles use three subindices per sub-meter, for example Sub_Meter 1 gives 4 to 6,
                 // while THD uses two, V then I.
@@ -900,7 +898,7 @@ namespace CPMUtility.PM_Utility
             //PM_RealTimeIAngle_IA-IB-IC
             for (i = 1; i <= 3; i++)
             {
-                addr = 12816;
+                addr = 0x3210;
 
                 index = (byte)(Sub_Meter * 3 + i);
 
@@ -911,7 +909,7 @@ namespace CPMUtility.PM_Utility
 
             for (i = 1; i <= 3; i++)
             {
-                addr = 12817;
+                addr = 0x3211;
 
                 index = (byte)(Sub_Meter * 3 + i);
 
@@ -922,7 +920,7 @@ namespace CPMUtility.PM_Utility
 
 
             //VTHD
-            addr = 12810;
+            addr = 0x320A;
 
             index = (byte)(Sub_Meter * 2 + 1);
 
@@ -932,7 +930,7 @@ namespace CPMUtility.PM_Utility
 
 
             //ITHD
-            addr = 12810;
+            addr = 0x320A;
 
             index = (byte)(Sub_Meter * 2 + 2);
 
