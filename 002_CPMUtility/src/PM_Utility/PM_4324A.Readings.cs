@@ -553,7 +553,7 @@ namespace CPMUtility.PM_Utility
                         updateUI_DO();
                         break;
                     case 3:
-                        updateUI_Hsrmonics();
+                        updateUI_Harmonics();
                         break;
                     case 4:
                         updateUI_DipSwell();
@@ -1005,7 +1005,7 @@ namespace CPMUtility.PM_Utility
             }));
         }
 
-        private void updateUI_Hsrmonics()
+        private void updateUI_Harmonics()
         {
         }
 

@@ -504,7 +504,7 @@ namespace CPMUtility.PM_Utility
 
 
         }
-        private void updateUI_Hsrmonics()
+        private void updateUI_Harmonics()
         {
             int i;
             ushort addr;

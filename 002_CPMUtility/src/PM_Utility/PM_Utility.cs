@@ -593,7 +593,7 @@ namespace CPMUtility.PM_Utility
                         this.updateUI_Chart();
                         break;
                     case 3:
-                        this.updateUI_Hsrmonics();
+                        this.updateUI_Harmonics();
                         break;
                     case 4:
                         this.updateUI_DipSwell();
