@@ -5,7 +5,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The CAN-2000C DS401 I/O pages (C5) through Demo with the main form: channel counts from
+    /// The CAN-2000C DS401 I/O pages through Demo with the main form: channel counts from
     /// each object's sub-index 0, channel n as bit n % 8 of sub-index n / 8 + 1.
     /// </summary>
     public class CAN2000CTests : MainForm

@@ -51,8 +51,8 @@ namespace Tests
     }
 
     /// <summary>
-    /// The main form's jobs: driver, boards and Init (C1), the node scan and a node's page (C2),
-    /// the Not_support page (C6).
+    /// The main form: driver, boards and Init, the node scan and a node's page, the Not_support
+    /// page.
     /// </summary>
     public class CPMUtilityTests : MainForm
     {

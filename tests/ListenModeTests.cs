@@ -10,7 +10,7 @@ using APIClass = ListenMode::CPMUtility.APIClass;
 namespace Tests
 {
     /// <summary>
-    /// The ListenMode jobs through Form1, on the device stand-in with tests/bus.txt (board 0,
+    /// ListenMode through Form1, on the device stand-in with tests/bus.txt (board 0,
     /// node 5 with entries and an EMCY message, node 7; no node 9, no board 9).
     /// </summary>
     public class ListenModeTests : IDisposable

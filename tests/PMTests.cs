@@ -8,7 +8,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The meter pages (C3, C4) through Demo with the main form, and the rules they rest on.
+    /// The meter pages through Demo with the main form, and the rules they rest on.
     /// </summary>
     public class PMTests : MainForm
     {
