@@ -902,12 +902,11 @@ namespace CPMUtility
         public ushort InitMaster(byte Node, byte BaudRate)
         {
             ushort ret = 1;
-            byte iBaudRate = BaudRate;
 
             // Maps the baud-rate index to the per-board delay, where a slower index gets a longer
             // delay. For example, index 0 gives 15 and index 2 gives 3. An index outside 0 to 7
             // leaves the board's earlier delay unchanged.
-            switch (iBaudRate)
+            switch (BaudRate)
             {
                 case 0:
                     DelayTime[BoardNo] = 15;
